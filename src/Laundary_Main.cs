@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Laundary_Main : MonoBehaviour
+{
+    public Button laundryNext;
+	void Start ()
+    {
+        Camera.main.aspect = 1.5f;
+        laundryNext.gameObject.SetActive(false);
+        // Reset the shared counters on entry, since GameManager outlives scenes and would carry
+        // counts from a previous laundry visit.
+        GameManager.Instance.clothes = 0;
+        GameManager.Instance.clothesOut = 0;
+
+    }
+	
+	
+	void Update ()
+    {
+		
+	}
+    public void laundryNextBtn()
+    {
+        Application.LoadLevel("Selection");
+    }
+}
