@@ -49,9 +49,8 @@ public class BedS_Drag : MonoBehaviour
             GameObject.Find("rubing").GetComponent<AudioSource>().Play();
         }
 
-        // Moves the item to GameManager's stored position at press time, after the offset was
-        // already computed from the earlier position.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // Stores the press position in GameManager, so OnMouseUp can send the item back there.
+        GameManager.Instance.is_old_position = gameObject.transform.position;
 
 
 
@@ -654,9 +653,8 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
 
     }
     /// <summary>
-    /// Restores the cursor, raises ActionUpEvent and sends the item to GameManager's stored
-    /// position; items still active after a drop are reset there while their snap tween may be
-    /// running.
+    /// Restores the cursor, raises ActionUpEvent and sends the item back to where it was pressed;
+    /// a dropped item's snap tween, already running, still carries it to its slot.
     /// </summary>
     void OnMouseUp()
     {
