@@ -41,7 +41,7 @@ namespace UnityEngine
             StartNew();
         }
 
-        /// <summary>Loads the scene asked for outside a frame, at the end of a command.</summary>
+        /// <summary>Loads the scene asked for, at the end of a frame or of a command.</summary>
         public static void EndCommand()
         {
             if (pendingScene != null)
