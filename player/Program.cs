@@ -90,7 +90,7 @@ public static class Program
         SpriteRenderer sprite = target.GetComponent<SpriteRenderer>();
         if (sprite != null)
             line += ", sprite " + OnOff(sprite.enabled) + " alpha " + Number(sprite.color.a) + " order " + sprite.sortingOrder;
-        Behaviour collider = (Behaviour)target.GetComponent<BoxCollider2D>() ?? target.GetComponent<BoxCollider>();
+        Behaviour collider = Engine.Collider(target);
         if (collider != null)
             line += ", collider " + OnOff(collider.enabled);
         if (target.GetComponent<Animator>() != null)

@@ -93,7 +93,7 @@ namespace UnityEngine
             if (held != null && Touchable(held))
                 SendAll(held, "OnMouseDrag");
             foreach (MonoBehaviour behaviour in behaviours.ToArray())
-                if (behaviour.started && behaviour.enabled && !behaviour.Gone && behaviour.gameObject.activeInHierarchy)
+                if (behaviour.started && Live(behaviour))
                     Send(behaviour, "Update");
             foreach (var timer in timers.FindAll(t => t.due <= frame))
             {
@@ -107,17 +107,28 @@ namespace UnityEngine
         static void StartNew()
         {
             foreach (MonoBehaviour behaviour in behaviours.ToArray())
-                if (!behaviour.started && behaviour.enabled && !behaviour.Gone && behaviour.gameObject.activeInHierarchy)
+                if (!behaviour.started && Live(behaviour))
                 {
                     behaviour.started = true;
                     Send(behaviour, "Start");
                 }
         }
 
+        static bool Live(MonoBehaviour behaviour)
+        {
+            return behaviour.enabled && !behaviour.Gone && behaviour.gameObject.activeInHierarchy;
+        }
+
         static bool Touchable(GameObject target)
         {
-            Behaviour collider = (Behaviour)target.GetComponent<BoxCollider2D>() ?? target.GetComponent<BoxCollider>();
+            Behaviour collider = Collider(target);
             return target.activeInHierarchy && collider != null && collider.enabled;
+        }
+
+        /// <summary>The object's collider, 2D or 3D, else null.</summary>
+        public static Behaviour Collider(GameObject target)
+        {
+            return (Behaviour)target.GetComponent<BoxCollider2D>() ?? target.GetComponent<BoxCollider>();
         }
 
         static void Destroy(Predicate<GameObject> doomed)
@@ -133,7 +144,7 @@ namespace UnityEngine
                 held = null;
         }
 
-        static GameObject Root(GameObject o)
+        internal static GameObject Root(GameObject o)
         {
             while (o.transform.parent != null)
                 o = o.transform.parent.gameObject;

@@ -17,10 +17,7 @@ namespace UnityEngine
         /// <summary>Keeps the target's root object when a scene is loaded.</summary>
         public static void DontDestroyOnLoad(Object target)
         {
-            GameObject go = target as GameObject ?? ((Component)target).gameObject;
-            while (go.transform.parent != null)
-                go = go.transform.parent.gameObject;
-            go.kept = true;
+            Engine.Root(target as GameObject ?? ((Component)target).gameObject).kept = true;
         }
 
         // As in the engine, a destroyed object compares equal to null.
