@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Counters and flags shared by the scenes. Made on first use on its own object, which is kept
-/// across scene loads, so the values outlive the scene that set them.
+/// Counters and flags shared by a scene's scripts. Made on first use on its own object, which goes
+/// with its scene, so each scene that uses it starts with every value at its default.
 /// </summary>
 public class GameManager : MonoBehaviour
 {
@@ -15,7 +15,6 @@ public class GameManager : MonoBehaviour
             if (instance == null)
             {
                 GameObject holder = new GameObject("GameManager");
-                DontDestroyOnLoad(holder);
                 instance = holder.AddComponent<GameManager>();
             }
             return instance;

@@ -13,8 +13,7 @@ public class Garden_Main : MonoBehaviour
 	{
 		// Fixes the camera aspect to 3:2 so all the hard-coded drop boxes line up on any screen.
 		Camera.main.aspect = 1.5f;
-		// The counters live in the GameManager singleton, so they must be reset here each time the
-		// scene loads.
+		// Starts the scene's counters at zero.
 		GameManager.Instance.koraCountGarden = 0;
 		GameManager.Instance.fenceCount = 0;
 

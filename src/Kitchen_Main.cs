@@ -13,8 +13,8 @@ public class Kitchen_Main : MonoBehaviour {
         DorbeVan.HideAddBanner();
          Camera.main.aspect = 1.5f;
         StartCoroutine(eyes_anim());
-        // The walk-in tween runs only the first time this scene is entered, because came is set to
-        // true straight after. Later entries skip the walk and leave btnToMain in its scene state.
+        // The walk-in tween and the hiding of btnToMain run only on the first pass of Start in each
+        // visit, because came is set to true straight after (the blink loop calls Start again).
         if(!GameManager.Instance.came){
           btnToMain.gameObject.SetActive(false);
           iTween.MoveTo(GameObject.Find("character"), iTween.Hash("position", new Vector3(2f, -0.5f, 0f)

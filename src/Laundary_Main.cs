@@ -8,8 +8,7 @@ public class Laundary_Main : MonoBehaviour
     {
         Camera.main.aspect = 1.5f;
         laundryNext.gameObject.SetActive(false);
-        // Reset the shared counters on entry, since GameManager outlives scenes and would carry
-        // counts from a previous laundry visit.
+        // Starts the scene's counters at zero.
         GameManager.Instance.clothes = 0;
         GameManager.Instance.clothesOut = 0;
 

@@ -29,4 +29,12 @@ public class HangingTests
         Assert.Equal(Play.Looks(output, "h2")[0], Play.Looks(output, "h2")[1]);
         Assert.Contains("h4: active, at (-2.70, -0.60)", output);
     }
+
+    [Fact]
+    public void ClotheslineChosenAgainStartsItsCountFresh()
+    {
+        string output = Play.Run(Play.Room("b5"), Play.DropAll("1 0", "h3", "h1", "h5", "h2", "h4"), "wait 1",
+            "click CtoGarden", "wait 2.1", "click b5", "wait 1.1", Play.Drop("h1", "1 0"), "wait 1", "look h1");
+        Assert.Contains("h1: active, at (-2.70, -0.60)", output);
+    }
 }
