@@ -11,8 +11,9 @@ public class Animal_Drag : MonoBehaviour
 	
     void OnMouseDown()
     {
-        // screenPoint is never assigned, so its z is zero; the grab offset keeps the item from
+        // screenPoint holds the item's depth from the camera; the grab offset keeps the item from
         // jumping to the pointer.
+        screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         offset = this.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         Cursor.visible = false;
         if (ActionDownEvent != null)

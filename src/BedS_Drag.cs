@@ -98,6 +98,8 @@ public class BedS_Drag : MonoBehaviour
                                 GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
                                 // Sorting order 5 draws the dropped item above the basket sprites.
                                 gameObject.GetComponent<SpriteRenderer>().sortingOrder = 5;
+                                // Off once placed, so the piece can't be dropped and counted again.
+                                gameObject.GetComponent<BoxCollider2D>().enabled = false;
                                 GameManager.Instance.koraCount++;
                                 // Exactly seven laundry drops finish the step, matching kora
                                 // through kora6; a count that skips past 7 would never advance the
@@ -171,6 +173,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
 
 
                                 gameObject.GetComponent<SpriteRenderer>().sortingOrder = 2;
+                                gameObject.GetComponent<BoxCollider2D>().enabled = false;
                                 GameManager.Instance.toysCount++;
                                 // Six toys, toy through toy5, end the step and hand the turn to
                                 // dress-1.
@@ -208,9 +211,10 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                             {
                                 isDrag = false;
 
-                                // Disabling this object during its own drag means later frames and
-                                // OnMouseUp run on an inactive object; the rest of the block still
-                                // finishes this frame.
+                                // OnMouseUp never reaches an object made inactive during its own
+                                // drag, so the release is done here first; the rest of the block
+                                // still finishes this frame.
+                                OnMouseUp();
                                 gameObject.SetActive(false);
 
 
@@ -245,6 +249,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
 
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("dress-22").GetComponent<SpriteRenderer>().enabled = true;
                                 GameObject.Find("pink1").GetComponent<SpriteRenderer>().enabled = true;
@@ -281,6 +286,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                             {
                                 isDrag = false;
 
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Gud3").GetComponent<ParticleSystem>().Play();
@@ -310,6 +316,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                             {
                                 isDrag = false;
 
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Gud3").GetComponent<ParticleSystem>().Play();
@@ -339,6 +346,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                             {
                                 isDrag = false;
 
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Gud3").GetComponent<ParticleSystem>().Play();
@@ -402,6 +410,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud5").GetComponent<ParticleSystem>().Play();
             GameObject.Find("remote").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(1.74f,0.015f,0)));
             GameObject.Find("remote").GetComponent<Animator>().enabled = false;
           
@@ -420,6 +429,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
         if (gameObject.transform.name == "phone2")
         {
             GameObject.Find("phone2").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(0.15f,0.19f,0)));
             iTween.RotateTo(gameObject, iTween.Hash("rotation", new Vector3(0,0,35)));
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -443,7 +453,8 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 {
                     if (gameObject.transform.position.y > 0.17f)
                     {
-                        if (gameObject.transform.position.y < 2.18f)
+                        // Stops once jala is gone, so its completion runs once.
+                        if (gameObject.transform.position.y < 2.18f && GameObject.Find("jala").GetComponent<SpriteRenderer>().color.a > 0)
                         {
                             // Starts the brush loop only when it is not already playing, so the
                             // sound is not restarted every frame.
@@ -456,8 +467,6 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                             Debug.Log("enter");
 
 
-                            // Alpha goes negative once past zero and the completion block below
-                            // runs again on every later frame in the zone.
                             GameObject.Find("jala").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("jala").GetComponent<SpriteRenderer>().color.a - 0.01f);
 
                             if (GameObject.Find("jala").GetComponent<SpriteRenderer>().color.a <= 0)
@@ -482,7 +491,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 {
                     if (gameObject.transform.position.y > 0.67f)
                     {
-                        if (gameObject.transform.position.y < 2.5f)
+                        if (gameObject.transform.position.y < 2.5f && GameObject.Find("jala2").GetComponent<SpriteRenderer>().color.a > 0)
                         {
                             if (!GameObject.Find("brush").GetComponent<AudioSource>().isPlaying)
                             {
@@ -544,6 +553,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("main").GetComponent<bedRoom>().paintbtn.GetComponent<UnityEngine.UI.Button>().enabled = true;
                                 iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(0.99f,0.49f,0)));
 
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 Debug.Log("removed");
 
@@ -568,7 +578,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
                 {
                     if (gameObject.transform.position.y > 0.17f)
                     {
-                        if (gameObject.transform.position.y < 2.18f)
+                        if (gameObject.transform.position.y < 2.18f && GameObject.Find("wall1").GetComponent<SpriteRenderer>().color.a > 0)
                         {
                             if (!GameObject.Find("rubing").GetComponent<AudioSource>().isPlaying)
                             {
@@ -629,6 +639,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
 
                                 GameObject.Find("window").GetComponent<BoxCollider2D>().enabled = true;
                                 Debug.Log("removed");
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                             }
 
@@ -642,6 +653,7 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
         // Final step: hides the hint hand and shows the next-scene button from bedRoom.
         if (gameObject.transform.name == "window")
         {
+            GameObject.Find("window").GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud11").GetComponent<ParticleSystem>().Play();
             iTween.RotateTo(gameObject, iTween.Hash("rotation", new Vector3(0,0,0)));
@@ -653,8 +665,9 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
 
     }
     /// <summary>
-    /// Restores the cursor, raises ActionUpEvent and sends the item back to where it was pressed;
-    /// a dropped item's snap tween, already running, still carries it to its slot.
+    /// Restores the cursor, raises ActionUpEvent and sends the item back to where it was pressed,
+    /// unless its step placed it (isDrag cleared): its snap tween carries it to its slot, and may
+    /// have finished already.
     /// </summary>
     void OnMouseUp()
     {
@@ -662,7 +675,8 @@ GameObject.Find("click1").GetComponent<AudioSource>().Play();
         Cursor.visible = true;
         if (ActionUpEvent != null)
             ActionUpEvent();
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        if (isDrag)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
         isDrag = false;
 
     }

@@ -16,6 +16,8 @@ public class Drag : MonoBehaviour
 
     void OnMouseDown()
     {
+        // The object's depth from the camera, so the pointer maps to points at that depth.
+        screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         // Offset keeps the grab point under the pointer during the drag.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,
             Input.mousePosition.y, screenPoint.z));

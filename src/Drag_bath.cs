@@ -176,9 +176,11 @@ public class Drag_bath : MonoBehaviour
         }
 
         // Merely dragging the sink button triggers the sink clean-up. The Invoke delays of 1 to 5
-        // seconds peel the layers away one per second before the hand moves on.
+        // seconds peel the layers away one per second before the hand moves on. Turning off its
+        // collider ends the drag, so the clean-up starts once.
         if (transform.name == "sink-button")
         {
+            gameObject.GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
             // Invoke finds the method by its string name; renaming slayer, wrinkle, sfull, sWater
@@ -192,6 +194,7 @@ public class Drag_bath : MonoBehaviour
         // Same staggered sequence for the tub. Its last step, wiper, unlocks the wiper button.
         if (transform.name == "bath-wall")
         {
+            gameObject.GetComponent<BoxCollider2D>().enabled = false;
 
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
@@ -204,9 +207,9 @@ public class Drag_bath : MonoBehaviour
 
 
         // The wiper cleans three areas in a fixed order. water is cleaned first while used1 is
-        // false, then mud once used1 is set, then water-2 once used2 is set. The areas overlap (x
-        // 2..2.8 lies in both of the last two), so these flags, not the position, decide which one
-        // fades.
+        // false, then mud once used1 is set and until used2 is, then water-2 once used2 is set.
+        // The areas overlap (x 2..2.8 lies in both of the last two), so these flags, not the
+        // position, decide which one fades.
         if (transform.name == "wiper")
         {
             // Touching the wiper stops its button's hint animation on the first drag frame.
@@ -256,7 +259,7 @@ public class Drag_bath : MonoBehaviour
                     {
                         if (gameObject.transform.position.y < -1.32f)
                         {
-                            if(GameManager.Instance.used1)
+                            if(GameManager.Instance.used1 && !GameManager.Instance.used2)
                             {
 
                             if(!GameObject.Find("rubing").GetComponent<AudioSource>().isPlaying)
@@ -304,7 +307,9 @@ public class Drag_bath : MonoBehaviour
                                 GameObject.Find("Gud5").GetComponent<ParticleSystem>().Play();
                                 Debug.Log("removed");
                                 // Hiding the wiper ends its drag, and the jaru button takes over
-                                // as the active tool.
+                                // as the active tool. OnMouseUp never reaches an inactive object,
+                                // so the release is done here first.
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("Main").GetComponent<Main_bath>().jarubtn.GetComponent<Animator>().enabled = true;
                                 GameObject.Find("Main").GetComponent<Main_bath>().jarubtn.GetComponent<Button>().enabled = true;
@@ -380,6 +385,7 @@ public class Drag_bath : MonoBehaviour
                                 GameObject.Find("Gud7").GetComponent<ParticleSystem>().Play();
                                 // jala1 reaching zero finishes this tool even if jala is not yet
                                 // clear.
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("Main").GetComponent<Main_bath>().paintbtn.GetComponent<Animator>().enabled = true;
                                 GameObject.Find("Main").GetComponent<Main_bath>().paintbtn.GetComponent<Button>().enabled = true;
@@ -475,9 +481,10 @@ public class Drag_bath : MonoBehaviour
                             GameObject.Find("wall3").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("wall3").GetComponent<SpriteRenderer>().color.a - 0.01f);
                             if (GameObject.Find("wall3").GetComponent<SpriteRenderer>().color.a <= 0)
                             {
-                                // Deactivating the object ends its drag. The remaining lines still
-                                // run in this call because they do not depend on the object being
-                                // active.
+                                // Deactivating the object ends its drag, after the release that
+                                // OnMouseUp would no longer get. The remaining lines still run in
+                                // this call because they do not depend on the object being active.
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Gud10").GetComponent<ParticleSystem>().Play();
@@ -625,6 +632,7 @@ public class Drag_bath : MonoBehaviour
                             GameObject.Find("g4").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("g4").GetComponent<SpriteRenderer>().color.a - 0.01f);
                             if (GameObject.Find("g4").GetComponent<SpriteRenderer>().color.a <= 0)
                             {
+                                OnMouseUp();
                                 gameObject.SetActive(false);
                                 Debug.Log("removed");
                                 GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -645,8 +653,8 @@ public class Drag_bath : MonoBehaviour
     }
 
     /// <summary>
-    /// Every released object snaps back to the position saved on grab. Items already placed have no
-    /// collider, so this never undoes a placement.
+    /// A released object snaps back to the position saved on grab, unless its step placed it
+    /// (isDrag cleared): its tween carries it to its spot, and may have finished already.
     /// </summary>
     void OnMouseUp()
     {
@@ -660,10 +668,11 @@ public class Drag_bath : MonoBehaviour
         {
             GameObject.Find("particles11").GetComponent<ParticleSystem>().Stop();
         }
-        isDrag = false;
         // Because the start position is shared through GameManager, this relies on only one object
         // being dragged at a time.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        if (isDrag)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
+        isDrag = false;
     }
 
 

@@ -72,6 +72,8 @@ public class Tv_Drag : MonoBehaviour
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
                     GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
                     gameObject.GetComponent<SpriteRenderer>().sortingOrder = 2;
+                    // Off once placed, so the toy can't be dropped and counted again.
+                    gameObject.GetComponent<BoxCollider2D>().enabled = false;
 
 
                     // One counter is shared by every kora-tagged object.
@@ -172,6 +174,7 @@ public class Tv_Drag : MonoBehaviour
             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-.36f, -1.77f, 0)));
             iTween.RotateTo(gameObject, iTween.Hash("rotation", new Vector3(0, 0, 0)));
             GameObject.Find("table").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
 
             iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(3.75f, -.98f, 0)));
             iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, 90)));
@@ -191,6 +194,7 @@ public class Tv_Drag : MonoBehaviour
             iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, 90)));
 
             GameObject.Find("side-seet").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             GameObject.Find("kushion").GetComponent<BoxCollider2D>().enabled = true;
             GameObject.Find("kushion").GetComponent<Animator>().enabled = true;
         }
@@ -198,8 +202,8 @@ public class Tv_Drag : MonoBehaviour
         //kushion
         if (transform.name == "kushion")
         {
-            // Same bounds as the set1 zone below: x in (1.14, 3), y in (-3.63, -2.34). Unlike
-            // kora, glop and guldan1, there is no isDrag guard.
+            // Zone x in (1.14, 3), y in (-3.63, -2.34), around its snap point. Unlike kora, glop
+            // and guldan1, there is no isDrag guard.
             if (gameObject.transform.position.x > 1.14f && gameObject.transform.position.x < 3f)
             {
                 if (gameObject.transform.position.y > -3.63f && gameObject.transform.position.y < -2.34f)
@@ -209,6 +213,7 @@ public class Tv_Drag : MonoBehaviour
                     GameObject.Find("Gud5").GetComponent<ParticleSystem>().Play();
                     GameObject.Find("kushion").GetComponent<Animator>().enabled = false;
                     GameObject.Find("kushion").GetComponent<BoxCollider2D>().enabled = false;
+                    isDrag = false;
 
                     iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(-3.7f, -.01f, 0)));
                     iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, 90)));
@@ -230,6 +235,7 @@ public class Tv_Drag : MonoBehaviour
             iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, 90)));
 
             GameObject.Find("chair").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
 
             GameObject.Find("remote").GetComponent<BoxCollider2D>().enabled = true;
         }
@@ -243,6 +249,7 @@ public class Tv_Drag : MonoBehaviour
             // Turning the TV on is just showing the on-tv sprite.
             GameObject.Find("on-tv").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("remote").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             GameObject.Find("set1").GetComponent<Animator>().enabled = true;
             GameObject.Find("set1").GetComponent<BoxCollider2D>().enabled = true;
         }
@@ -251,9 +258,11 @@ public class Tv_Drag : MonoBehaviour
 
         if (transform.name == "set1")
         {
-            if (gameObject.transform.position.x > 1.14f && gameObject.transform.position.x < 3f)
+            // Zone x in (3.34, 5.2), y in (-1.63, -0.34): the cushion's zone, moved with the snap
+            // point, which it holds as the cushion's holds its own.
+            if (gameObject.transform.position.x > 3.34f && gameObject.transform.position.x < 5.2f)
             {
-                if (gameObject.transform.position.y > -3.63f && gameObject.transform.position.y < -2.34f)
+                if (gameObject.transform.position.y > -1.63f && gameObject.transform.position.y < -.34f)
                 {
                     iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(4.04f, -.95f, 0)));
                     GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -266,6 +275,7 @@ public class Tv_Drag : MonoBehaviour
                     iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(1.62f, 1.64f, 0)));
                     iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, -90)));
                     GameObject.Find("set1").GetComponent<BoxCollider2D>().enabled = false;
+                    isDrag = false;
                 }
 
             }
@@ -300,7 +310,9 @@ public class Tv_Drag : MonoBehaviour
             // Cobweb zone for jala is x in (-2.1, -0.1), y in (0.5, 2).
             if (gameObject.transform.position.x > -2.1f && gameObject.transform.position.x < -.1f)
             {
-                if (gameObject.transform.position.y > .5f && gameObject.transform.position.y < 2f)
+                // Stops once jala is gone, so its completion runs once.
+                if (gameObject.transform.position.y > .5f && gameObject.transform.position.y < 2f
+                    && GameObject.Find("jala").GetComponent<SpriteRenderer>().color.a > 0)
                 {
                     // Started only when silent, so continuous scrubbing does not restart the clip
                     // every frame.
@@ -330,7 +342,8 @@ public class Tv_Drag : MonoBehaviour
             // 3.3)), so scrubbing jala4 also fades dusting.
             if (gameObject.transform.position.x > 1.4f && gameObject.transform.position.x < 3.7f)
             {
-                if (gameObject.transform.position.y > .9f && gameObject.transform.position.y < 2.5f)
+                if (gameObject.transform.position.y > .9f && gameObject.transform.position.y < 2.5f
+                    && GameObject.Find("jala4").GetComponent<SpriteRenderer>().color.a > 0)
                 {
                     if (!GameObject.Find("brush").GetComponent<AudioSource>().isPlaying)
                     {
@@ -363,7 +376,10 @@ public class Tv_Drag : MonoBehaviour
                     GameObject.Find("dusting").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1,
                         GameObject.Find("dusting").GetComponent<SpriteRenderer>().color.a - 0.01f);
 
-                    if (GameObject.Find("dusting").GetComponent<SpriteRenderer>().color.a <= 0)
+                    // The broom finishes only once the cobwebs are gone too.
+                    if (GameObject.Find("dusting").GetComponent<SpriteRenderer>().color.a <= 0
+                        && GameObject.Find("jala").GetComponent<SpriteRenderer>().color.a <= 0
+                        && GameObject.Find("jala4").GetComponent<SpriteRenderer>().color.a <= 0)
                     {
                         GameObject.Find("click1").GetComponent<AudioSource>().Play();
                         GameObject.Find("Gud11").GetComponent<ParticleSystem>().Play();
@@ -378,7 +394,8 @@ public class Tv_Drag : MonoBehaviour
                             iTween.Hash("position", new Vector3(-2.62f, -1.33f, 0f)));
 
                         // Deactivating the broom ends its drag, so none of the three zone checks
-                        // run for it again.
+                        // run for it again; OnMouseUp never reaches it then, so it runs here.
+                        OnMouseUp();
                         gameObject.SetActive(false);
                         Debug.Log("removed");
                     }
@@ -399,7 +416,8 @@ public class Tv_Drag : MonoBehaviour
             // wall1 zone is x in (-3.3, -1.3), y in (-1.7, 0.6).
             if (gameObject.transform.position.x > -3.3f && gameObject.transform.position.x < -1.3f)
             {
-                if (gameObject.transform.position.y > -1.7f && gameObject.transform.position.y < .6f)
+                if (gameObject.transform.position.y > -1.7f && gameObject.transform.position.y < .6f
+                    && GameObject.Find("wall1").GetComponent<SpriteRenderer>().color.a > 0)
                 {
                     if (!GameObject.Find("rubing").GetComponent<AudioSource>().isPlaying)
                     {
@@ -434,14 +452,16 @@ public class Tv_Drag : MonoBehaviour
                     GameObject.Find("wall2").GetComponent<SpriteRenderer>()
                         .color = new Color(1, 1, 1, GameObject.Find("wall2").GetComponent<SpriteRenderer>().color.a - 0.01f);
 
-                    // Only wall2 finishing hides the hand, removes the tool and shows btnNext.
-                    // wall1's alpha is not checked on this path.
-                    if (GameObject.Find("wall2").GetComponent<SpriteRenderer>().color.a <= 0)
+                    // Only wall2 finishing, with wall1 already painted, hides the hand, removes the
+                    // tool and shows btnNext.
+                    if (GameObject.Find("wall2").GetComponent<SpriteRenderer>().color.a <= 0
+                        && GameObject.Find("wall1").GetComponent<SpriteRenderer>().color.a <= 0)
                     {
                         GameObject.Find("click1").GetComponent<AudioSource>().Play();
                         GameObject.Find("Gud13").GetComponent<ParticleSystem>().Play();
                         GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
                         Debug.Log("removed");
+                        OnMouseUp();
                         gameObject.SetActive(false);
 
                         GameObject.Find("MainTv").GetComponent<Tv_main>().btnNext.gameObject.SetActive(true);
@@ -459,9 +479,10 @@ public class Tv_Drag : MonoBehaviour
         Cursor.visible = true;
         if (ActionUpEvent != null)
             ActionUpEvent();
-        // Every release snaps the object back to its press position. A successful drop has already
-        // started an iTween MoveTo, and this assignment does not cancel it.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // A release snaps the object back to its press position, unless its step placed it (isDrag
+        // cleared): its iTween MoveTo carries it to its spot, and may have finished already.
+        if (isDrag)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
         isDrag = false;
     }
 }

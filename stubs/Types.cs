@@ -79,11 +79,12 @@ namespace UnityEngine
                 eye.y + (screen.y / ScreenHeight * 2 - 1) * Size, eye.z + screen.z);
         }
 
-        internal Vector3 WorldToScreenPoint(Vector3 world)
+        /// <summary>Screen pixels, and the depth in front of the camera as z.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 world)
         {
             Vector3 eye = transform.position;
             return new Vector3(((world.x - eye.x) / (Size * aspect) + 1) / 2 * ScreenWidth,
-                ((world.y - eye.y) / Size + 1) / 2 * ScreenHeight, 0);
+                ((world.y - eye.y) / Size + 1) / 2 * ScreenHeight, world.z - eye.z);
         }
     }
 

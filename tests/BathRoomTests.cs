@@ -16,7 +16,7 @@ public class BathRoomTests
             "look wall", "look wall1", "look wall3", "look Showerbtn",
             "click Showerbtn", "wait 1", "press ShowerBottle", "move -2.6 -1.5 101", "move 0.5 -0.2 101", "move 3.5 -0.2 101",
             "release", "look crack", "look crack11", "look crack1", "look crack2", "look g1", "look g2", "look g3", "look g4",
-            "look ShowerBottle", "look btnNext", "click btnNext");
+            "look ShowerBottle", "look particles11", "look btnNext", "click btnNext");
         Assert.Contains("1: active, at (2.84, 1.04), turned 0.00, sprite on alpha 1.00 order 0, collider off", output);
         Assert.Contains("2: active, at (2.53, 1.09), turned 0.00, sprite on alpha 1.00 order 0, collider off", output);
         Assert.Contains("4: active, at (1.67, 1.06), turned 0.00, sprite on alpha 1.00 order 0, collider off", output);
@@ -28,8 +28,17 @@ public class BathRoomTests
             "crack", "crack11", "crack1", "crack2", "g1", "g2", "g3", "g4" })
             Assert.Matches("alpha (-\\d|0)\\.\\d\\d", Play.Looks(output, dirt)[0]);
         Assert.Contains("ShowerBottle: inactive", output);
+        Assert.Contains("particles11: active, at (0.00, 0.00), turned 0.00, particles stopped", output);
+        Assert.True(UnityEngine.Cursor.visible);
         Assert.Contains("btnNext: active", output);
         Assert.EndsWith("scene Selection\n", output);
+    }
+
+    [Fact]
+    public void ItemHeldPastItsMoveStaysOnTheShelf()
+    {
+        string output = Play.Run(Play.Room("b2"), Play.Hold("1", "2.5 1"), "look 1");
+        Assert.Contains("1: active, at (2.84, 1.04)", output);
     }
 
     [Fact]

@@ -41,6 +41,18 @@ public class BedRoomTests
     }
 
     [Fact]
+    public void PlacedPieceStaysCountsOnceAndAFinishedDressGivesTheCursorBack()
+    {
+        string output = Play.Run(Play.Room("b1"), Play.Hold("kora", Basket), "look kora",
+            "press kora", Play.DropAll(Basket, "kora1", "kora2", "kora3", "kora4", "kora5"), "look basket",
+            Play.DropAll(Basket, "kora6", "toy", "toy1", "toy2", "toy3", "toy4", "toy5", "dress-1"));
+        Assert.Contains("kora: active, at (-3.96, -1.97)", output);
+        Assert.Contains("kora: nothing to press", output);
+        Assert.Contains("basket: active", output);
+        Assert.True(UnityEngine.Cursor.visible);
+    }
+
+    [Fact]
     public void StepPieceCannotBePickedBeforeItsTurn()
     {
         string output = Play.Run(Play.Room("b1"), "press toy", "press dress-1", "click jarubtn",

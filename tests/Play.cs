@@ -37,6 +37,12 @@ static class Play
         return "press " + name + "\nmove " + at + "\nrelease";
     }
 
+    /// <summary>Press, move to the point, hold there past the drop's move, release.</summary>
+    public static string Hold(string name, string at)
+    {
+        return "press " + name + "\nmove " + at + "\nwait 1.5\nrelease";
+    }
+
     public static string DropAll(string at, params string[] names)
     {
         return string.Join("\n", names.Select(name => Drop(name, at)));
