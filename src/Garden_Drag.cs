@@ -424,9 +424,10 @@ public class Garden_Drag : MonoBehaviour
 			ActionUpEvent();
 		}
 		
-		// Every release restores the press position, even after a successful drop. Placed pieces
-		// only reach their slot through the iTween move that is already running.
-		transform.position = GameManager.Instance.is_old_position;
+		// A release restores the press position, unless the drop placed the piece (isDrag cleared):
+		// it reaches its slot through the iTween move, which may have finished already.
+		if(isDrag)
+			transform.position = GameManager.Instance.is_old_position;
 		
 		isDrag=false;
 	}

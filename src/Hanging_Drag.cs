@@ -5,7 +5,7 @@ using UnityEngine;
 /// Drag handler for the clothesline scene. Each garment's tag, "1" to "5", is its place in the
 /// hanging order.
 /// </summary>
-[RequireComponent(typeof(BoxCollider))]
+[RequireComponent(typeof(BoxCollider2D))]
 public class Hanging_Drag : MonoBehaviour
 {
 	bool isDrag = false;
@@ -30,7 +30,7 @@ public class Hanging_Drag : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-
+		screenPoint=Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset=gameObject.transform.position-
 				Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,
 				                                           Input.mousePosition.y,screenPoint.z));
@@ -211,8 +211,9 @@ public class Hanging_Drag : MonoBehaviour
 		}
 		
 		// Unlike the garden drag, isDrag is not cleared here. It is set again on the next press in
-		// any case.
-		transform.position = GameManager.Instance.is_old_position;
+		// any case. A locked garment (collider off) stays with its tween, which may have finished.
+		if(GetComponent<BoxCollider2D>().enabled)
+			transform.position = GameManager.Instance.is_old_position;
 	}
 
 }

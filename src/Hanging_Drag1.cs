@@ -134,9 +134,8 @@ public class Hanging_Drag1 : MonoBehaviour {
                 	}
             	}
         	}
-        	// Name-matched path. It does not change the count, so it snaps to the slot for the
-        	// current count. It also clears isDrag, so the name checks after it in this same call
-        	// find nothing to do.
+        	// Name-matched path. Like the tag path, it counts the item and then picks the slot. It
+        	// also clears isDrag, so the name checks after it in this same call find nothing to do.
         	if (gameObject.transform.name == "hClothes")
         	{
             	if (gameObject.transform.position.x > -2f)
@@ -150,6 +149,7 @@ public class Hanging_Drag1 : MonoBehaviour {
 						if (isDrag==true)
 						{
 							isDrag = false;
+							GameManager.Instance.hClothes++;
                             		if (GameManager.Instance.hClothes == 1)
                             		{
 									Debug.Log("enter");
@@ -435,8 +435,9 @@ public class Hanging_Drag1 : MonoBehaviour {
 	public event Action ActionMoveEvent;
 
 	/// <summary>
-	/// The item is always put back at the press position on release. A hung item was moved by the
-	/// tween, and its collider is off, so it gets no further mouse events.
+	/// The item is put back at the press position on release, unless it was hung in this drag
+	/// (isDrag cleared): the tween carries it to its slot, and its collider is off, so it gets no
+	/// further mouse events.
 	/// </summary>
 	void OnMouseUp()
 	{
@@ -448,7 +449,8 @@ public class Hanging_Drag1 : MonoBehaviour {
 		}
         	// is_old_position is shared, so if another item was pressed since, this item goes back
         	// to that item's press position.
-        	gameObject.transform.position = GameManager.Instance.is_old_position;
+        	if (isDrag)
+        		gameObject.transform.position = GameManager.Instance.is_old_position;
 		isDrag = false;
 	}
 

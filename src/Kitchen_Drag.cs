@@ -261,7 +261,10 @@ public class Kitchen_Drag : MonoBehaviour
                                 GameObject.Find("rubing").GetComponent<AudioSource>().Play();
                             }
                             isDrag = false;
-                            GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                            if (!GameObject.Find("click1").GetComponent<AudioSource>().isPlaying)
+                            {
+                                GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                            }
                             GameObject.Find("sponch").GetComponent<SpriteRenderer>().sortingOrder = 6;
                             GameObject.Find("sponch").GetComponent<Animator>().enabled = false;
 
@@ -320,6 +323,9 @@ public class Kitchen_Drag : MonoBehaviour
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(2.53f, -1.52f, 0)));
+            // Off once on the rack: the drag ends, and the next dish is freed only once.
+            GameObject.Find("glass1").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             GameObject.Find("bowl").GetComponent<BoxCollider2D>().enabled = true;
             GameObject.Find("bowl").GetComponent<Animator>().enabled = true;
         }
@@ -328,6 +334,8 @@ public class Kitchen_Drag : MonoBehaviour
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             iTween.MoveTo(GameObject.Find("bowl1"), iTween.Hash("position", new Vector3(2.53f, -1.52f, 0)));
+            GameObject.Find("bowl1").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             GameObject.Find("pot").GetComponent<BoxCollider2D>().enabled = true;
             GameObject.Find("pot").GetComponent<Animator>().enabled = true;
         }
@@ -338,6 +346,8 @@ public class Kitchen_Drag : MonoBehaviour
             // The pot goes to a different rack spot than the glass and bowl, presumably due to its
             // size; the sound and particle calls below repeat those above.
             iTween.MoveTo(GameObject.Find("pot1"), iTween.Hash("position", new Vector3(3.88f, -1.68f, 0)));
+            GameObject.Find("pot1").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             GameObject.Find("cup").GetComponent<BoxCollider2D>().enabled = true;
@@ -352,6 +362,8 @@ public class Kitchen_Drag : MonoBehaviour
             iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(-3.38f, 1.71f, 0)));
             iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0, 0, -90)));
             iTween.MoveTo(GameObject.Find("cup1"), iTween.Hash("position", new Vector3(3.34f, 0.62f, 0)));
+            GameObject.Find("cup1").GetComponent<BoxCollider2D>().enabled = false;
+            isDrag = false;
 
             GameObject.Find("1").GetComponent<Animator>().enabled = true;
             GameObject.Find("2").GetComponent<Animator>().enabled = true;
@@ -391,11 +403,11 @@ public class Kitchen_Drag : MonoBehaviour
                             {
                                 isDrag = false;
                                 iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-2.94f, 2.18f, 0)));
-                                // Close fires only when potsPlaced reaches exactly 4; since isDrag
-                                // is cleared, each item counts once per grab but could count again
-                                // on a later grab.
+                                // Close fires only when potsPlaced reaches exactly 4; isDrag is
+                                // cleared and the collider turned off, so each item counts once.
                                 GameManager.Instance.potsPlaced++;
                                 GameObject.Find("1").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("1").GetComponent<BoxCollider2D>().enabled = false;
 
                                 if (GameManager.Instance.potsPlaced == 4)
                                 {
@@ -424,6 +436,7 @@ public class Kitchen_Drag : MonoBehaviour
                                 iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-3.58f, 2.18f, 0)));
                                 GameManager.Instance.potsPlaced++;
                                 GameObject.Find("2").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("2").GetComponent<BoxCollider2D>().enabled = false;
 
                                 if (GameManager.Instance.potsPlaced == 4)
                                 {
@@ -452,6 +465,7 @@ public class Kitchen_Drag : MonoBehaviour
                                 iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-4.16f, 2.25f, 0)));
                                 GameManager.Instance.potsPlaced++;
                                 GameObject.Find("3").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("3").GetComponent<BoxCollider2D>().enabled = false;
 
                                 if (GameManager.Instance.potsPlaced == 4)
                                 {
@@ -480,6 +494,7 @@ public class Kitchen_Drag : MonoBehaviour
                                 iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-3.87f, 1.67f, 0)));
                                 GameManager.Instance.potsPlaced++;
                                 GameObject.Find("4").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("4").GetComponent<BoxCollider2D>().enabled = false;
 
                                 if (GameManager.Instance.potsPlaced == 4)
                                 {
@@ -498,8 +513,8 @@ public class Kitchen_Drag : MonoBehaviour
         {
             // Tap-on sequence, one second apart then two: the stream layer, the water, the sink
             // foam replacing the scrub bubble, then the off-handle becomes clickable at 6 s.
-            // Dragging the handle re-invokes these every frame, but waterLayer disables its
-            // collider after one second.
+            // Turning off its collider ends the drag, so these are invoked once.
+            GameObject.Find("handle").GetComponent<BoxCollider2D>().enabled = false;
             Invoke("waterLayer", 1f);
             Invoke("water", 2f);
             Invoke("waterBubble", 4f);
@@ -510,6 +525,7 @@ public class Kitchen_Drag : MonoBehaviour
 
             // Tap-off sequence undoes tap-on in reverse order: foam, stream layer, then water and
             // releasing the rinsed dish.
+            GameObject.Find("handleOff").GetComponent<BoxCollider2D>().enabled = false;
             Invoke("waterBubble1", 1f);
             Invoke("waterLayer1", 2f);
             Invoke("water1", 3f);
@@ -528,9 +544,10 @@ public class Kitchen_Drag : MonoBehaviour
         if (ActionUpEvent != null)
             ActionUpEvent();
 
-        // Every release snaps the object back to where the drag began; items meant to stay put are
-        // tweened by iTween after this, and the tween's target position wins over the snap.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // A release snaps the object back to where the drag began, unless its step placed it (isDrag
+        // cleared and its collider off): its iTween move carries it, and may have finished already.
+        if (isDrag || GetComponent<BoxCollider2D>().enabled)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
         isDrag = false;
 
     }

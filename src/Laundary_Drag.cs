@@ -27,7 +27,7 @@ public class Laundary_Drag : MonoBehaviour
         GameObject.Find("click").GetComponent<AudioSource>().Play();
         isDrag = true;
         // A single shared slot holds the drag origin. OnMouseUp snaps the dragged object back
-        // here, and any tween started at a drop target then moves it away from that spot.
+        // here, unless a drop target took it.
         GameManager.Instance.is_old_position = gameObject.transform.position;
 
     }
@@ -44,8 +44,9 @@ public class Laundary_Drag : MonoBehaviour
 
         // Dragging the closed cap does not move it away as a lid. On the first drag frame it swaps
         // to the open sprite and enables animation and colliders on clothes 1 to 5, so they cannot
-        // be dragged before the door opens.
+        // be dragged before the door opens; turning off its own collider ends the drag there.
         if (transform.gameObject.transform.name == "frontCap") {
+            gameObject.GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("frontCapOpen").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
@@ -79,14 +80,14 @@ public class Laundary_Drag : MonoBehaviour
 
                                 GameManager.Instance.clothes++;
                                 GameObject.Find("1").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("1").GetComponent<BoxCollider2D>().enabled = false;
                               
                                 
                                 
                                 
                                 // Only the drag that brings the count to exactly 5 closes the door
-                                // and moves the pipe and hand into place. Clothes dragged in again
-                                // after a fresh mouse-down would raise the count past 5, and this
-                                // branch would never run.
+                                // and moves the pipe and hand into place. A loaded item's collider
+                                // is off, so it can't be dragged in and counted again.
                                 if (GameManager.Instance.clothes == 5) {
                                     Debug.Log("complete1");
                                     GameObject.Find("frontCapOpen").GetComponent<SpriteRenderer>().enabled = false;
@@ -133,6 +134,7 @@ public class Laundary_Drag : MonoBehaviour
                                 iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(3.22f, -1.19f, 0)));
                                 GameManager.Instance.clothes++;
                                 GameObject.Find("2").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("2").GetComponent<BoxCollider2D>().enabled = false;
                               
                          
                                 if (GameManager.Instance.clothes == 5) {
@@ -170,6 +172,7 @@ public class Laundary_Drag : MonoBehaviour
 
                                 GameManager.Instance.clothes++;
                                 GameObject.Find("3").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("3").GetComponent<BoxCollider2D>().enabled = false;
                               
                              
                                 if (GameManager.Instance.clothes == 5) {
@@ -209,6 +212,7 @@ public class Laundary_Drag : MonoBehaviour
                                 GameManager.Instance.clothes++;
 
                                 GameObject.Find("4").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("4").GetComponent<BoxCollider2D>().enabled = false;
                               
                                 if (GameManager.Instance.clothes == 5) {
 
@@ -248,6 +252,7 @@ public class Laundary_Drag : MonoBehaviour
                                 GameManager.Instance.clothes++;
 
                                 GameObject.Find("5").GetComponent<Animator>().enabled = false;
+                                GameObject.Find("5").GetComponent<BoxCollider2D>().enabled = false;
                            
                                 if (GameManager.Instance.clothes == 5) {
 
@@ -283,6 +288,7 @@ public class Laundary_Drag : MonoBehaviour
                         {
                             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-0.85f, -0.21f, 0f)));
                             GameObject.Find("pipe").GetComponent<BoxCollider2D>().enabled = false;
+                            isDrag = false;
                             // Timed fill sequence: water appears at 1 s, the water sound stops at
                             // 3 s, and at 4 s the pipe leaves and the detergent bottle becomes
                             // usable.
@@ -396,6 +402,7 @@ public class Laundary_Drag : MonoBehaviour
                             // collider.
                             GameObject.Find("bottel").GetComponent<Animator>().enabled = false;
                             GameObject.Find("bottel").GetComponent<BoxCollider2D>().enabled = false;
+                            isDrag = false;
                             iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(1.21f, 1.62f, 0f)));
                             iTween.RotateTo(gameObject, iTween.Hash("rotation", new Vector3(0, 0, -90)));
                             // Pour sequence: bubbles and water sound at 1 s, the bottle turns
@@ -422,9 +429,10 @@ public class Laundary_Drag : MonoBehaviour
             ActionUpEvent();
         }
         
-        // Every release snaps the object back to where this drag began. Items accepted by a drop
-        // zone are then carried away by the tween started during the drag.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // A release snaps the object back to where this drag began, unless a drop zone accepted it
+        // (isDrag cleared): the tween started during the drag carries it, and may have finished.
+        if (isDrag)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
         isDrag = false;
        
        

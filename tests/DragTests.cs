@@ -49,6 +49,18 @@ public class DragTests
     }
 
     [Fact]
+    public void HangingDragGarmentHeldPastItsMoveStaysAtItsSlot()
+    {
+        DragExample.Clear();
+        GameObject first = DragExample.Garment("1", 2);
+        Engine.Press(first);
+        Engine.MovePointer(new Vector3(0, 0, 0));
+        Engine.RunFrames(90);
+        Engine.Release();
+        Assert.Equal("(-2.70, -0.60)", DragExample.At(first));
+    }
+
+    [Fact]
     public void HangingDragGarmentDroppedOutOfTurnGoesBackButIsCounted()
     {
         DragExample.Clear();

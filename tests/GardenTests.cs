@@ -36,6 +36,14 @@ public class GardenTests
     }
 
     [Fact]
+    public void FruitHeldPastItsMoveStaysInTheBasket()
+    {
+        string output = Play.Run(Play.Room("b6"), Play.Drop("basket_back", "-3.2 -2.3"), Play.Hold("1", Basket),
+            "look 1");
+        Assert.Contains("1: active, at (-3.22, -2.11)", output);
+    }
+
+    [Fact]
     public void FruitInTheBasketMovesWithIt()
     {
         // The sixth fruit starts the background's scroll, which carries the basket.

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class HangingTests
@@ -28,6 +29,26 @@ public class HangingTests
             Play.Drop("h4", "1 0"), "wait 1", "look h4");
         Assert.Equal(Play.Looks(output, "h2")[0], Play.Looks(output, "h2")[1]);
         Assert.Contains("h4: active, at (-2.70, -0.60)", output);
+    }
+
+    [Fact]
+    public void GarmentHeldPastItsMoveStaysHung()
+    {
+        string output = Play.Run(Play.Room("b5"), Play.Hold("h3", "1 0"), "look h3");
+        Assert.Contains("h3: active, at (-2.70, -0.60)", output);
+    }
+
+    [Fact]
+    public void GarmentKnownByTheNameHClothesIsCountedAndHung()
+    {
+        Play.Run(Play.Room("b5"));
+        GameObject garment = Engine.FindAny("h1");
+        garment.name = "hClothes";
+        garment.tag = "Untagged";
+        DragExample.Drop(garment, 1, 0);
+        Engine.RunFrames(Engine.FramesPerSecond);
+        Assert.Equal(1, GameManager.Instance.hClothes);
+        Assert.Equal("(-2.70, -0.60)", DragExample.At(garment));
     }
 
     [Fact]

@@ -14,9 +14,11 @@ public class KitchenTests
     public void KitchenPlaysFromTheTitleToBtnToMainAndBackToMain()
     {
         string output = Play.Run(Play.Room("b7"), "look btnToMain", "look bowl", "wait 8", "look character",
-            Wash("glass"), "look glass1", Play.Drop("glass1", "2.5 -1.5"), Wash("bowl"), Play.Drop("bowl1", "2.5 -1.5"),
+            Wash("glass"), "look glass1", Play.Drop("glass1", "2.5 -1.5"), "press glass1", Wash("bowl"),
+            Play.Drop("bowl1", "2.5 -1.5"),
             Wash("pot"), Play.Drop("pot1", "2.5 -1.5"), Wash("cup"), "look cup1", Play.Drop("cup1", "2.5 -1.5"),
-            "wait 1", "look glass1", "look pot1", "look 1", Play.DropAll("-3 1.5", "1", "2", "3", "4"), "wait 1.5",
+            "wait 1", "look glass1", "look pot1", "look 1", Play.Hold("1", "-3 1.5"), "look 1",
+            Play.DropAll("-3 1.5", "1", "2", "3"), "wait 1.5", "look c1", Play.Drop("4", "-3 1.5"), "wait 1.5",
             "look 4", "look c1", "look d1", "look btnToMain", "click btnToMain");
         Assert.Contains("btnToMain: inactive", output);
         Assert.Contains("bowl: active, at (3.80, 2.50), turned 0.00, sprite on alpha 1.00 order 0, collider off", output);
@@ -28,8 +30,13 @@ public class KitchenTests
         Assert.Contains("glass1: active, at (2.53, -1.52), turned 0.00, sprite off", output);
         Assert.Contains("pot1: active, at (3.88, -1.68), turned 0.00, sprite off", output);
         Assert.Contains("1: active, at (1.00, 3.50), turned 0.00, sprite on alpha 1.00 order 0, collider on", output);
+        // A dish on the rack and an item on the shelf stay there and can't be taken again.
+        Assert.Contains("glass1: nothing to press", output);
+        Assert.Contains("1: active, at (-2.94, 2.18)", Play.Looks(output, "1")[1]);
+        Assert.Contains("1: nothing to press", output);
+        Assert.Contains("sprite off", Play.Looks(output, "c1")[0]);
         Assert.Contains("4: active, at (-3.87, 1.67)", output);
-        Assert.Contains("c1: active, at (-0.20, -1.50), turned 0.00, sprite on", output);
+        Assert.Contains("c1: active, at (-0.20, -1.50), turned 0.00, sprite on", Play.Looks(output, "c1")[1]);
         Assert.Contains("d1: active, at (-3.00, 1.50), turned 0.00, sprite off", output);
         Assert.Contains("btnToMain: active", output);
         Assert.EndsWith("ad: unity ad\nscene Main\nad: banner TOP_CENTER\n", output);

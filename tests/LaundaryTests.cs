@@ -39,6 +39,16 @@ public class LaundaryTests
     }
 
     [Fact]
+    public void LoadedGarmentStaysInTheDrumAndCountsOnce()
+    {
+        string output = Play.Run(Play.Room("b4"), Play.Drop("frontCap", "2.7 -1.2"), Play.Hold("1", Drum), "look 1",
+            Play.DropAll(Drum, "1", "2", "3", "4"), "wait 1", "look frontCap");
+        Assert.Contains("1: active, at (3.22, -1.19)", output);
+        Assert.Contains("1: nothing to press", output);
+        Assert.Contains("frontCap: active, at (2.70, -1.20), turned 0.00, sprite off", output);
+    }
+
+    [Fact]
     public void DrumsTurnWhileWashingAndStandStillAfterTheStop()
     {
         string output = Play.Run(Washing, "wait 0.1", "look m2", "wait 0.1", "look m2", "wait 5",
