@@ -326,6 +326,8 @@ public class Laundary_Drag : MonoBehaviour
             iTween.RotateBy(GameObject.Find("m4"), iTween.Hash("z", -45f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
             iTween.RotateBy(GameObject.Find("m5"), iTween.Hash("z", -45f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
 
+            // OnMouseUp never reaches the button once it is inactive, so the release is done here.
+            OnMouseUp();
             gameObject.SetActive(false);
             // The hand and the stop button appear 5 s later, so the wash cannot be stopped before
             // then.

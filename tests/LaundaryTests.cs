@@ -49,6 +49,13 @@ public class LaundaryTests
     }
 
     [Fact]
+    public void StartButtonThatHidesItselfGivesTheCursorBack()
+    {
+        Play.Run(Washing);
+        Assert.True(UnityEngine.Cursor.visible);
+    }
+
+    [Fact]
     public void DrumsTurnWhileWashingAndStandStillAfterTheStop()
     {
         string output = Play.Run(Washing, "wait 0.1", "look m2", "wait 0.1", "look m2", "wait 5",
