@@ -37,7 +37,7 @@ public class Laundary_Drag : MonoBehaviour
         Vector3 cursorScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorScreenPoint) + offset;
         transform.position = cursorPosition;
-        if ((ActionMoveEvent != null))
+        if (ActionMoveEvent != null)
         {
             ActionMoveEvent();
         }
@@ -45,7 +45,7 @@ public class Laundary_Drag : MonoBehaviour
         // Dragging the closed cap does not move it away as a lid. On the first drag frame it swaps
         // to the open sprite and enables animation and colliders on clothes 1 to 5, so they cannot
         // be dragged before the door opens; turning off its own collider ends the drag there.
-        if (transform.gameObject.transform.name == "frontCap") {
+        if (transform.name == "frontCap") {
             gameObject.GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("frontCapOpen").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -66,7 +66,7 @@ public class Laundary_Drag : MonoBehaviour
         }
         // Drop zone for the clothes is the box x in (1.45, 4), y in (-2.64, 0.44). isDrag makes
         // each drag count at most once, even though this check runs on every drag frame.
-        if (transform.gameObject.transform.name == "1") {
+        if (transform.name == "1") {
             if (gameObject.transform.position.x > 1.45f) {
                 if (gameObject.transform.position.x < 4f) {
                     if (gameObject.transform.position.y > -2.64f) {
@@ -116,7 +116,7 @@ public class Laundary_Drag : MonoBehaviour
 
         }
 
-        if (transform.gameObject.transform.name == "2")
+        if (transform.name == "2")
         {
             if (gameObject.transform.position.x > 1.45f)
             {
@@ -153,7 +153,7 @@ public class Laundary_Drag : MonoBehaviour
 
             }
         }
-        if (transform.gameObject.transform.name == "3")
+        if (transform.name == "3")
         {
             if (gameObject.transform.position.x > 1.45f)
             {
@@ -192,7 +192,7 @@ public class Laundary_Drag : MonoBehaviour
                 }
             }
         }
-        if (transform.gameObject.transform.name == "4")
+        if (transform.name == "4")
         {
             if (gameObject.transform.position.x > 1.45f)
             {
@@ -232,7 +232,7 @@ public class Laundary_Drag : MonoBehaviour
             }
         }
 
-        if (transform.gameObject.transform.name == "5")
+        if (transform.name == "5")
         {
             if (gameObject.transform.position.x > 1.45f)
             {
@@ -276,7 +276,7 @@ public class Laundary_Drag : MonoBehaviour
         // The pipe target box starts at x -3.5. Its resting spot after the clothes are loaded is x
         // -3.6, so it has to be dragged right to trigger. The pipe collider is switched off here,
         // so the fill sequence starts only once.
-        if (transform.gameObject.transform.name == "pipe")
+        if (transform.name == "pipe")
         {
             if (gameObject.transform.position.x > -3.5f)
             {
@@ -310,7 +310,7 @@ public class Laundary_Drag : MonoBehaviour
         // Start button. Any drag on it spins the door and the m2 to m5 drum sprites at 150 degrees
         // per second forever, until mbutton2 stops them. The button deactivates itself, so this
         // runs only once.
-        if (transform.gameObject.transform.name == "mbutton1")
+        if (transform.name == "mbutton1")
         {
             GameObject.Find("click1").GetComponent<AudioSource>().Play();
             GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
@@ -337,7 +337,7 @@ public class Laundary_Drag : MonoBehaviour
 
         // This runs on every drag frame of mbutton2, so the stop and the queued openCap can fire
         // many times. openCap disables mbutton2's collider to end this.
-        if (transform.gameObject.transform.name == "mbutton2")
+        if (transform.name == "mbutton2")
         {
             iTween.Stop(GameObject.Find("frontCap"));
             iTween.Stop(GameObject.Find("m2"));
@@ -353,7 +353,7 @@ public class Laundary_Drag : MonoBehaviour
 
         // Clean clothes are matched by tag rather than by name. Their drop box is x in (-2.45, 1),
         // y in (-3, -0.91), and each one disables its own collider so it cannot be counted twice.
-        if (transform.gameObject.transform.tag == "ClothesOut" )
+        if (transform.tag == "ClothesOut" )
         {
             if (gameObject.transform.position.x > -2.45f)
             {
@@ -385,7 +385,7 @@ public class Laundary_Drag : MonoBehaviour
                 }
             }
         }
-        if (transform.gameObject.transform.name == "bottel")
+        if (transform.name == "bottel")
         {
             
             // The cap is moved aside on every drag frame of the bottle, even outside the pour
