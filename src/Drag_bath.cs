@@ -91,7 +91,7 @@ public class Drag_bath : MonoBehaviour
                                 // Only the third placed item moves the pointing hand on, whichever
                                 // order the three items came in. The count is only increased, so
                                 // it cannot reach 3 twice.
-                                if ((GameManager.Instance.thingsCount == 3))
+                                if (GameManager.Instance.thingsCount == 3)
                                 {
                                     iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(1.45f, 0.55f, 0f)));
                                     iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
@@ -125,7 +125,7 @@ public class Drag_bath : MonoBehaviour
                                 isDrag = false;
                                 gameObject.GetComponent<Animator>().enabled = false;
                                 GameManager.Instance.thingsCount += 1;
-                                if ((GameManager.Instance.thingsCount == 3))
+                                if (GameManager.Instance.thingsCount == 3)
                                 {
                                     iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(1.45f, 0.55f, 0f)));
                                     iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
@@ -160,7 +160,7 @@ public class Drag_bath : MonoBehaviour
                                 isDrag = false;
                                 GameManager.Instance.thingsCount++;
                                 gameObject.GetComponent<Animator>().enabled = false;
-                                if ((GameManager.Instance.thingsCount == 3))
+                                if (GameManager.Instance.thingsCount == 3)
                                 {
                                     iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(1.45f, 0.55f, 0f)));
                                     iTween.RotateTo(GameObject.Find("hand"), iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
