@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Runs the whole room sequence from drag callbacks. Each branch is keyed on this object's tag or
