@@ -36,9 +36,9 @@ public class Kitchen_Main : MonoBehaviour {
         }
     IEnumerator eyes_anim(){
         yield return new WaitForSeconds(2f);
-        close_eyes.gameObject.SetActive(true);
+        close_eyes.SetActive(true);
         yield return new WaitForSeconds(0.5f);
-        close_eyes.gameObject.SetActive(false);
+        close_eyes.SetActive(false);
         // Calling Start again restarts the blink loop, so the eyes close for 0.5 s every 2 s. The
         // came flag keeps the walk-in move and the button hiding to the first pass only.
         Start();
