@@ -221,8 +221,8 @@ public class Kitchen_Drag : MonoBehaviour
 
                
         }
-        // Any drag on the soap runs this branch every frame, restarting the same tweens and
-        // pushing back the Invoke; shampooOut fires one second after dragging stops being updated.
+        // Any drag on the soap runs this branch every frame, asking for the same tweens again and
+        // queuing one more shampooOut each time; the first of them, one second in, ends the drag.
         if (transform.name == "shampo")
         {
             iTween.MoveTo(GameObject.Find("hand"), iTween.Hash("position", new Vector3(-0.02f, 1.1f, 0f)));
